@@ -1,0 +1,52 @@
+using Fighter.Framework;
+using Fighter.Characters;
+
+namespace Fighter.FighterState.Karate
+{
+	public class JumpKick
+		: BaseJumpKick
+	{
+
+		public JumpKick(BasicFighter f)
+			: base(f)
+		{ }
+
+		public override CharacterState PrimaryBlock
+		{
+			get { return CharacterState.HeadBlock; }
+		}
+		/// <summary>
+		/// A moving jump strikes on keyframes 19 to 25; a standing jump only on keyframe 19.
+		/// </summary>
+		protected override bool IsAttackFrame()
+		{
+			if (owner.XSpeed != 0)
+				return owner.CurrentKeyframe >= 19 && owner.CurrentKeyframe <= 25;
+			else
+				return owner.CurrentKeyframe == 19;
+		}
+
+		protected override bool IsTargetHit(
+			out string hitPart,
+			out string attackPart)
+		{
+			hitPart = string.Empty;
+			attackPart = "right_foot";
+
+			if (Collision.Intersects(owner, attackPart, owner.Enemy, "head"))
+			{
+				hitPart = "head";
+				return true;
+			}
+			else if (Collision.Intersects(owner, attackPart, owner.Enemy, "up_torso"))
+			{
+				hitPart = "up_torso";
+				return true;
+			}
+			return false;
+
+
+		}
+
+	}
+}

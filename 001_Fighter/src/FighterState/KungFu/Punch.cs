@@ -1,0 +1,64 @@
+namespace Fighter.FighterState.KungFu
+{
+    using Fighter.Framework;
+
+    /// <summary>
+    /// Class defining state of character after punch has been landed.
+    /// </summary>
+    public class Punch : BasePunch
+    {
+        /// <summary>
+        /// Initializes a new instance of the Punch class.
+        /// </summary>
+        /// <param name="f">Character.</param>
+        public Punch(Characters.BasicCharacter f)
+            : base(f)
+        {
+        }
+
+        /// <summary>
+        /// Gets the type of attack which the fighter will block in the first place.
+        /// </summary>
+        public override CharacterState PrimaryBlock
+        {
+            get
+            {
+                // The opponent tries the head block first, the only target here.
+                return CharacterState.HeadBlock;
+            }
+        }
+
+        /// <summary>
+        /// Gets the keyframe number when the fighter is actualy attacking during animation. 
+        /// </summary>
+        public override int AttackFrame
+        {
+            get
+            {
+                // Keyframe at which this punch is timed.
+                return 11;
+            }
+        }
+
+        /// <summary>
+        /// Checks if the attack break its target gard.
+        /// </summary>
+        /// <param name="hitPart">As output arg.</param>
+        /// <param name="attackPart">As output arg.</param>
+        /// <returns>True / False.</returns>
+        protected override bool IsTargetHit(out string hitPart, out string attackPart)
+        {
+            hitPart = string.Empty;
+            attackPart = "right_fist";
+
+            // Only the right fist against the head counts.
+            if (Collision.Intersects(this.owner, "right_fist", this.owner.Enemy, "head"))
+            {
+                hitPart = "head";
+                return true;
+            }
+
+            return false;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+namespace Fighter.FighterState.Legend
+{
+    using Fighter.Framework;
+
+    /// <summary>
+    /// Class defining state of character after seat punch in legend.
+    /// </summary>
+    internal class SeatPunch : BaseSeatPunch
+    {
+        /// <summary>
+        /// Initializes a new instance of the SeatPunch class.
+        /// </summary>
+        /// <param name="f">Character.</param>
+        public SeatPunch(Characters.BasicCharacter f)
+            : base(f)
+        {
+        }
+
+        /// <summary>
+        /// Gets the keyframe number when the fighter is actualy attacking during animation. 
+        /// </summary>
+        public override int AttackFrame
+        {
+            get
+            {
+                // Keyframe at which this seat punch is timed.
+                return 20;
+            }
+        }
+
+        /// <summary>
+        /// Checks if the attack break its target gard.
+        /// </summary>
+        /// <param name="hitPart">As output arg.</param>
+        /// <param name="attackPart">As output arg.</param>
+        /// <returns>True / False.</returns>
+        protected override bool IsTargetHit(out string hitPart, out string attackPart)
+        {
+            hitPart = string.Empty;
+            attackPart = "left_fist";
+
+            // The left fist is tested against the head first, then the upper torso.
+            if (Collision.Intersects(this.owner, attackPart, this.owner.Enemy, "head"))
+            {
+                hitPart = "head";
+                return true;
+            }
+
+            if (Collision.Intersects(this.owner, attackPart, this.owner.Enemy, "up_torso"))
+            {
+                hitPart = "up_torso";
+                return true;
+            }
+
+            return false;
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using Microsoft.Xna.Framework;
+using Fighter.Characters;
+using Fighter.Framework;
+
+
+namespace Fighter.FighterState.ShaoLin
+{
+    /// <summary>
+    /// Shaolin jump kick, which strikes with the right foot and must be blocked high.
+    /// </summary>
+    public class JumpKick : BaseJumpKick
+    {
+        public JumpKick(BasicFighter f)
+            : base(f)
+        {
+
+        }
+
+        public override CharacterState PrimaryBlock
+        {
+            get { return CharacterState.HeadBlock; }
+        }
+
+        /// <summary>
+        /// A moving jump can hit on keyframes 25 through 46. A jump in place can hit only on
+        /// keyframe 25.
+        /// </summary>
+        protected override bool IsAttackFrame()
+        {
+            if (owner.XSpeed != 0)
+                return (owner.CurrentKeyframe >= 25 && owner.CurrentKeyframe <= 46);
+            else
+                return (owner.CurrentKeyframe == 25);
+        }
+
+      
+
+        protected override bool IsTargetHit(out string hitPart, out string attackPart)
+        {
+            hitPart = string.Empty;
+            attackPart = "right_foot";
+
+            // The head is tested before the upper torso, so contact with both is reported as a
+            // head hit.
+            if (Collision.Intersects(owner, attackPart, owner.Enemy, "head"))
+            {
+                hitPart = "head";
+                return true;
+            }
+
+            if (Collision.Intersects(owner, attackPart, owner.Enemy, "up_torso"))
+            {
+                hitPart = "up_torso";
+                return true;
+            }
+            return false;
+        }
+    }
+}
