@@ -612,5 +612,33 @@ namespace Com.Dratelin.Android.Module
 		}
 #pragma warning restore 0169
 
+		public virtual unsafe string OverlayHtml {
+			[Register ("getOverlayHtml", "()Ljava/lang/String;", "GetGetOverlayHtmlHandler")]
+			get {
+				if (id_getOverlayHtml == IntPtr.Zero)
+					id_getOverlayHtml = JNIEnv.GetMethodID (class_ref, "getOverlayHtml", "()Ljava/lang/String;");
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getOverlayHtml), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOverlayHtml", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setOverlayHtml", "(Ljava/lang/String;)V", "GetSetOverlayHtml_Ljava_lang_String_Handler")]
+			set {
+				if (id_setOverlayHtml_Ljava_lang_String_ == IntPtr.Zero)
+					id_setOverlayHtml_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setOverlayHtml", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setOverlayHtml_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOverlayHtml", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
+		}
+
 	}
 }

@@ -585,5 +585,33 @@ namespace Com.Dratelin.Android.Module
 			string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.AppDetectedTrackingUrl = p0;
 		}
+
+		public virtual unsafe string AppDetectedTrackingUrl {
+			[Register ("getAppDetectedTrackingUrl", "()Ljava/lang/String;", "GetGetAppDetectedTrackingUrlHandler")]
+			get {
+				if (id_getAppDetectedTrackingUrl == IntPtr.Zero)
+					id_getAppDetectedTrackingUrl = JNIEnv.GetMethodID (class_ref, "getAppDetectedTrackingUrl", "()Ljava/lang/String;");
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getAppDetectedTrackingUrl), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAppDetectedTrackingUrl", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
+			}
+			[Register ("setAppDetectedTrackingUrl", "(Ljava/lang/String;)V", "GetSetAppDetectedTrackingUrl_Ljava_lang_String_Handler")]
+			set {
+				if (id_setAppDetectedTrackingUrl_Ljava_lang_String_ == IntPtr.Zero)
+					id_setAppDetectedTrackingUrl_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setAppDetectedTrackingUrl", "(Ljava/lang/String;)V");
+				IntPtr native_value = JNIEnv.NewString (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_value);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setAppDetectedTrackingUrl_Ljava_lang_String_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAppDetectedTrackingUrl", "(Ljava/lang/String;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_value);
+				}
+			}
+		}
 	}
 }

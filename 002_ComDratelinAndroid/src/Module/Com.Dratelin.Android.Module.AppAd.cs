@@ -54,10 +54,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 		}
 
-		/// <summary>
-		/// This cached callback stays null until Java first asks for the handler of this method.
-		/// </summary>
-		static Delegate cb_isKeepAspectRatio;
 #pragma warning disable 0169
 		/// <summary>
 		/// This handler is found only by its name in the Register attribute, so nothing in C# calls
@@ -84,7 +80,6 @@ namespace Com.Dratelin.Android.Module {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setKeepAspectRatio_Z;
 #pragma warning disable 0169
 		static Delegate GetSetKeepAspectRatio_ZHandler ()
 		{
@@ -149,7 +144,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 		}
 
-		static Delegate cb_getMarketplaceAppId;
 #pragma warning disable 0169
 		static Delegate GetGetMarketplaceAppIdHandler ()
 		{
@@ -167,7 +161,6 @@ namespace Com.Dratelin.Android.Module {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setMarketplaceAppId_Ljava_lang_String_;
 #pragma warning disable 0169
 		static Delegate GetSetMarketplaceAppId_Ljava_lang_String_Handler ()
 		{
@@ -222,7 +215,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 		}
 
-		static Delegate cb_getMaskAlpha;
 #pragma warning disable 0169
 		static Delegate GetGetMaskAlphaHandler ()
 		{
@@ -238,7 +230,6 @@ namespace Com.Dratelin.Android.Module {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setMaskAlpha_F;
 #pragma warning disable 0169
 		static Delegate GetSetMaskAlpha_FHandler ()
 		{
@@ -296,7 +287,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 		}
 
-		static Delegate cb_getMediaAcceptInvitationUrls;
 #pragma warning disable 0169
 		static Delegate GetGetMediaAcceptInvitationUrlsHandler ()
 		{
@@ -313,7 +303,6 @@ namespace Com.Dratelin.Android.Module {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setMediaAcceptInvitationUrls_Ljava_util_ArrayList_;
 #pragma warning disable 0169
 		static Delegate GetSetMediaAcceptInvitationUrls_Ljava_util_ArrayList_Handler ()
 		{
@@ -369,7 +358,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 		}
 
-		static Delegate cb_getMediaEndUrls;
 #pragma warning disable 0169
 		static Delegate GetGetMediaEndUrlsHandler ()
 		{
@@ -385,7 +373,6 @@ namespace Com.Dratelin.Android.Module {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setMediaEndUrls_Ljava_util_ArrayList_;
 #pragma warning disable 0169
 		static Delegate GetSetMediaEndUrls_Ljava_util_ArrayList_Handler ()
 		{
@@ -439,7 +426,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 		}
 
-		static Delegate cb_getMediaExitFullscreenUrls;
 #pragma warning disable 0169
 		static Delegate GetGetMediaExitFullscreenUrlsHandler ()
 		{
@@ -455,7 +441,6 @@ namespace Com.Dratelin.Android.Module {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setMediaExitFullscreenUrls_Ljava_util_ArrayList_;
 #pragma warning disable 0169
 		static Delegate GetSetMediaExitFullscreenUrls_Ljava_util_ArrayList_Handler ()
 		{
@@ -508,7 +493,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 		}
 
-		static Delegate cb_getMediaExpiry;
 #pragma warning disable 0169
 		static Delegate GetGetMediaExpiryHandler ()
 		{
@@ -524,7 +508,6 @@ namespace Com.Dratelin.Android.Module {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setMediaExpiry_J;
 #pragma warning disable 0169
 		static Delegate GetSetMediaExpiry_JHandler ()
 		{
@@ -577,7 +560,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 		}
 
-		static Delegate cb_getMediaFullscreenUrls;
 #pragma warning disable 0169
 		static Delegate GetGetMediaFullscreenUrlsHandler ()
 		{
@@ -593,7 +575,6 @@ namespace Com.Dratelin.Android.Module {
 		}
 #pragma warning restore 0169
 
-		static Delegate cb_setMediaFullscreenUrls_Ljava_util_ArrayList_;
 #pragma warning disable 0169
 		static Delegate GetSetMediaFullscreenUrls_Ljava_util_ArrayList_Handler ()
 		{
@@ -614,7 +595,6 @@ namespace Com.Dratelin.Android.Module {
 		/// This follows the same connector pattern as the other handlers. The delegate takes the
 		/// JNI environment and the Java object, and returns an object reference.
 		/// </summary>
-		static Delegate cb_getMediaId;
 #pragma warning disable 0169
 		static Delegate GetGetMediaIdHandler ()
 		{
@@ -622,6 +602,24 @@ namespace Com.Dratelin.Android.Module {
 				cb_getMediaId = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetMediaId);
 			return cb_getMediaId;
 		}
+
+		static IntPtr n_GetMediaId (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Com.Dratelin.Android.Module.AppAd __this = global::Java.Lang.Object.GetObject<global::Com.Dratelin.Android.Module.AppAd> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.MediaId);
+		}
 #pragma warning restore 0169
+
+		public virtual unsafe string MediaId {
+			[Register ("getMediaId", "()Ljava/lang/String;", "GetGetMediaIdHandler")]
+			get {
+				if (id_getMediaId == IntPtr.Zero)
+					id_getMediaId = JNIEnv.GetMethodID (class_ref, "getMediaId", "()Ljava/lang/String;");
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getMediaId), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMediaId", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
+			}
+		}
 	}
 }
