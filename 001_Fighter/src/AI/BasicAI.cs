@@ -36,7 +36,7 @@ namespace Fighter.AI
 
         public BasicAI(BasicFighter f)
         {
-            owner = f;
+            owner = (BasicCharacter)f;
         }
 
         private bool IsCloseToCorner()

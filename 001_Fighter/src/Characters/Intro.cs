@@ -3,6 +3,7 @@ using Fighter.Framework;
 using Fighter.FighterState;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
+using Character = Fighter.Framework.AnimatedObject;
 
 namespace Fighter.Characters
 {

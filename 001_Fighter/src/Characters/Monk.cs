@@ -13,12 +13,12 @@ namespace Fighter.Characters
 	class Monk : BasicCharacter
 	{
 		public Monk(ContentManager content, bool r) : base(content, r) {
-			// SeatPunch and Punch are named in full; the others resolve through the Monk namespace
+			// SeatPunch, LowBlock, Stand and Punch are named in full; the others resolve through the Monk namespace
 			// import.
 			states[CharacterState.SeatPunch] = new Fighter.FighterState.Monk.SeatPunch(this);
 			// A custom low block state; the other fighters keep the base one.
-			states [CharacterState.LowBlock] = new LowBlock (this);
-			states [CharacterState.Standing] = new Stand (this);
+			states [CharacterState.LowBlock] = new Fighter.FighterState.Monk.LowBlock (this);
+			states [CharacterState.Standing] = new Fighter.FighterState.Monk.Stand (this);
 			states [CharacterState.Punch] = new Fighter.FighterState.Monk.Punch(this);
 			states [CharacterState.HighPunch] = new HighPunch(this);
 			states [CharacterState.ForwardPunch] = new ForwardPunch(this);

@@ -25,8 +25,8 @@ namespace Fighter.Characters
             states[CharacterState.LowPunch] = new LowPunch(this);
             states[CharacterState.SeatPunch] = new SeatPunch(this);
             // Red is the only fighter here that swaps in its own LowBlock state.
-            states[CharacterState.LowBlock] = new LowBlock(this);
-            states[CharacterState.Standing] = new Stand(this);
+            states[CharacterState.LowBlock] = new Fighter.FighterState.Red.LowBlock(this);
+            states[CharacterState.Standing] = new Fighter.FighterState.Red.Stand(this);
             states[CharacterState.JumpKick] = new JumpKick(this);
         }
 

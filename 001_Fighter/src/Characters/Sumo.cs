@@ -19,7 +19,7 @@ namespace Fighter.Characters
             states[CharacterState.LowPunch] = new LowPunch(this);
             states[CharacterState.SeatPunch] = new SeatPunch(this);
             // Out is replaced only for Sumo; the others keep the base Out state.
-            states[CharacterState.Out] = new Out(this);
+            states[CharacterState.Out] = new Fighter.FighterState.Sumo.Out(this);
             states[CharacterState.JumpKick] = new JumpKick(this);
         }
 

@@ -1,6 +1,4 @@
 using System;
-using Demina.Audio;
-using Fighter.Animations;
 using Fighter.Characters;
 using Fighter.Efects;
 using Fighter.Framework;

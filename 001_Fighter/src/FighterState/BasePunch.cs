@@ -1,6 +1,4 @@
 using System;
-using Demina.Audio;
-using Fighter.Animations;
 using Fighter.Characters;
 using Fighter.Efects;
 using Fighter.Framework;
@@ -227,7 +225,7 @@ namespace Fighter.FighterState
 
 		static bool HasWeapon(BasicFighter b)
 		{
-			return b is Katana || b is Dragon || b is Samurai;
+			return b is Characters.Katana || b is Characters.Dragon || b is Characters.Samurai;
 		}
 
 		/// <summary>

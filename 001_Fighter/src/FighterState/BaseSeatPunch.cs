@@ -1,7 +1,5 @@
 using Fighter.Characters;
 using Microsoft.Xna.Framework;
-using Demina.Audio;
-using Fighter.Animations;
 using Fighter.Efects;
 using Fighter.Framework;
 

@@ -1,4 +1,3 @@
-using Fighter.Animations;
 using Fighter.Characters;
 using Fighter.Framework;
 

@@ -1,5 +1,4 @@
 using System;
-using Fighter.Animations;
 using Fighter.Characters;
 using Fighter.Framework;
 

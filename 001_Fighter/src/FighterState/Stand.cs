@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using Fighter.Animations;
 using Fighter.Characters;
 using Fighter.Framework;
 

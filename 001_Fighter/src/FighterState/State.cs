@@ -1,6 +1,5 @@
 using Fighter.Characters;
 using Microsoft.Xna.Framework;
-using Fighter.Animations;
 
 namespace Fighter.FighterState
 {

@@ -1,5 +1,4 @@
 using Fighter.Characters;
-using Fighter.Animations;
 
 namespace Fighter.FighterState
 {

@@ -1,6 +1,4 @@
 using Microsoft.Xna.Framework;
-using Demina.Audio;
-using Fighter.Animations;
 using Fighter.Characters;
 
 namespace Fighter.FighterState

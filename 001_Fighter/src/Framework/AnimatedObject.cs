@@ -39,6 +39,18 @@ namespace Fighter.Framework
         /// KICK maps to the animation named "forward_punch".
         /// </summary>
         public const string KICK = "forward_punch";
+        public const string PUNCH = "punch";
+        public const string HIT = "hit";
+        public const string SEAT_HIT = "seat_hit";
+        public const string JUMP = "jump";
+        public const string SEAT_PUNCH = "seat_punch";
+        public const string HEAD_BLOCK = "head_block";
+        public const string LOW_BLOCK = "low_block";
+        public const string TORSO_BLOCK = "torso_block";
+        public const string WALK_BACK = "walk_back";
+        public const string OUT = "out";
+        public const string LOW_PUNCH = "low_punch";
+        public const string JUMP_KICK = "jump_kick";
 
         private float xspeed;
         private bool leftTurn;

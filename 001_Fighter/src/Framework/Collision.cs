@@ -1,3 +1,4 @@
+using Demina;
 using Fighter.Characters;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

@@ -7,6 +7,6 @@ namespace Fighter.Framework
 	{
 		Menu, RoundStart1, RoundStart2, RoundStart3, Play, KnockOut, 
 		RoundOver, RounndWon, LevelComplete, LevelFailed, Select, Dialog, 
-		GameComplete, PreparingStart, Training
+		GameComplete, PreparingStart, Training, End
 	}
 }

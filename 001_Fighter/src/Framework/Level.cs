@@ -518,6 +518,8 @@ namespace Fighter.Framework
             this.currentRound = 1;
             this.roundsWin = 0;
             this.roundsLost = 0;
+            this.numberOfKnockouts = 0;
+            this.hardMode = !BasicFighter.easyMode;
             this.BeginRoundStep(gt);
         }
 

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;
 using Fighter.Characters;
+using Fighter.Framework;
 
 namespace Fighter.Indicators
 {

@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Input.Touch;
 using Demina;
 
 using Fighter.Framework;
-using Fighter.Framework.Physics;
 using Fighter.Characters;
 using Fighter.Screens.Buttons;
 using CoreFighterLibrary.Controls;
@@ -153,7 +152,7 @@ namespace Fighter.Screens
 
 		public override void UpdateInput()
 		{
-			if (StateController.GetState() == ProcessState.Normal)
+			if (StateController.GetState() == GameState.Menu)
 			{
 				foreach (BaseButton button in buttons)
 				{

@@ -3,10 +3,8 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Graphics;
 using Fighter.Framework;
-using CoreFighterLibrary.Fighters;
 using Fighter.Screens.Buttons;
 using CoreFighterLibrary.Controls.Button;
-using Fighter.controls;
 
 namespace Fighter.Screens
 {

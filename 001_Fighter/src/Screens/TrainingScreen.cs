@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Input.Touch;
 
 using Fighter.Characters;
 using Fighter.Framework;
-using Fighter.Framework.Physics;
 using Fighter.Controls;
 using CoreFighterLibrary.Controls.Button;
 using Fighter.Screens.Buttons;

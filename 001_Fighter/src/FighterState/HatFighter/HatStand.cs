@@ -1,5 +1,4 @@
 using Fighter.Characters;
-using Fighter.Scenes;
 
 namespace Fighter.FighterState.HatFighter
 {

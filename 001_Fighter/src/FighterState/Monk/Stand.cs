@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Demina;
 using Fighter.Characters;
-using Fighter.Device;
 
 namespace Fighter.FighterState.Monk
 {

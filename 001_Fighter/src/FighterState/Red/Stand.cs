@@ -1,6 +1,5 @@
 using Demina;
 using Fighter.Characters;
-using Fighter.Device;
 
 namespace Fighter.FighterState.Red
 {

@@ -1,7 +1,5 @@
-using Fighter.Animations;
 using Fighter.Characters;
 using Fighter.Efects;
-using Demina.Audio;
 using Fighter.Framework;
 
 namespace Fighter.FighterState.Thai
