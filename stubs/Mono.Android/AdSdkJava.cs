@@ -1,4 +1,5 @@
-// Stand-in for the ad SDK's Java side (the module controller class that the binding calls), plain: no network, no views.
+// Stand-in for the ad SDK's Java side (the module controller class that the binding calls), plain: no network, no views;
+// a displayed module prints a line instead of showing an ad.
 using Android.Runtime;
 
 namespace Java.Interop
@@ -32,6 +33,7 @@ namespace Java.Interop
 				return false;
 			var id = (string) self ["id"];
 			bool reward = (int) Call (self ["ad"], "getAllowRewardNotifier", "()I") != 0;
+			System.Console.WriteLine ($"ad module {id} displayed");
 			Call (self [Loader], "onModuleDisplayed", "(Z)V", true);
 			Call (self [Loader], "onModuleCompleted", "(Ljava/lang/String;ZZ)V", id, true, reward);
 			Call (self [Listener], "onModuleClosed", "(Ljava/lang/String;Z)V", id, true);

@@ -23,6 +23,7 @@ namespace Fighter.Screens.Buttons
                 // The player screen is initialised before the level is set and the state changed.
                 SelectPlayerScreen.GetInstance().Init();
                 MainGame.GetInstance().SetCurrentLevel(Level.GetLevel(PersistedState.GetLastUnlocked()));
+                Level.SelectNextLevel(PersistedState.GetLastUnlocked());
                 StateController.SetState(GameState.Select);
                 return true;
             }
