@@ -189,6 +189,19 @@ namespace Fighter.Tests
         });
 
         [Fact]
+        public void ComboOnThePlayerVibratesThePhone() => fx.Do(() =>
+        {
+            Fresh(1);
+            Match(1);
+            var printed = new System.IO.StringWriter();
+            System.IO.TextWriter console = System.Console.Out;
+            System.Console.SetOut(printed);
+            try { Player.Damage(3, 0); Player.Damage(3, 0); }
+            finally { System.Console.SetOut(console); }
+            Assert.Equal("vibrate 50 ms", printed.ToString().Trim());
+        });
+
+        [Fact]
         public void MoreReturnsToTheMenu() => fx.Do(() =>
         {
             Fresh(1);
