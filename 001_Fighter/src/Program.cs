@@ -50,9 +50,13 @@ namespace Fighter
             static extern void SDL_AddEventWatch(EventWatch watch, IntPtr data);
 
             // A click shorter than a frame is never seen held, so SDL's left-button-down event
-            // (type 0x401, button 1 at byte 16) is latched as well.
-            static readonly EventWatch watch = (data, e) => { clicked |= Marshal.ReadInt32(e) == 0x401 && Marshal.ReadByte(e, 16) == 1; return 0; };
+            // (type 0x401, button 1 at byte 16) is latched as well. Mouse.GetState keeps the point
+            // of the press while the button is held, so motion and button events (0x400-0x402,
+            // x and y at bytes 20 and 24) give the pointer: a held finger can slide to a button.
+            static readonly EventWatch watch = (data, e) => { int t = Marshal.ReadInt32(e); clicked |= t == 0x401 && Marshal.ReadByte(e, 16) == 1;
+                if (t >= 0x400 && t <= 0x402) at = new Vector2(Marshal.ReadInt32(e, 20), Marshal.ReadInt32(e, 24)); return 0; };
             static bool clicked;
+            static Vector2? at;
             private bool held;
 
             public MouseTouch(Game game) : base(game)
@@ -68,7 +72,7 @@ namespace Fighter
                 if (down || held)
                 {
                     AddTouch(Game, 1, down ? (held ? TouchLocationState.Moved : TouchLocationState.Pressed) : TouchLocationState.Released,
-                        new Vector2(m.X, m.Y));
+                        at ?? new Vector2(m.X, m.Y));
                 }
                 held = down;
             }
