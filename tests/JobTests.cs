@@ -2,6 +2,7 @@ using Android.App;
 using Android.Content;
 using Com.Dratelin.Android.Module;
 using Fighter.Characters;
+using Fighter.FighterState;
 using Fighter.Framework;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -26,6 +27,10 @@ namespace Fighter.Tests
             TapLevel(2);
             Assert.Equal(GameState.Select, State);
             Assert.Equal(2, Level.GetNextLevel());
+            // A back buffer of the virtual screen's shape but larger: touches are mapped back by its scale.
+            var small = new ScreenManager(fx.Game, 400, 240);
+            small.BeginDraw();
+            Assert.Equal(new Vector2(200, 120), Vector2.Transform(new Vector2(400, 240), small.InputScale));
         });
 
         [Fact]
@@ -92,6 +97,15 @@ namespace Fighter.Tests
             // The round 1 banner stays for the opponent's PauseLength.
             Until(() => State == GameState.Play);
             Assert.True((System.DateTime.Now - start).TotalMilliseconds >= Enemy.PauseLength);
+            // Held left with the enemy 200 px off, the player walks away; the jump button with left held jumps.
+            Touch(TouchLocationState.Pressed, new Vector2(65, 385));
+            Frames(2);
+            Assert.Equal(CharacterState.WalkingLeft, Player.CurrentState);
+            Program.AddTouch(fx.Game, 2, TouchLocationState.Pressed, new Vector2(580, 415));
+            Frames(1);
+            Assert.Equal(CharacterState.Jumping, Player.CurrentState);
+            Touch(TouchLocationState.Released, new Vector2(65, 385));
+            Program.AddTouch(fx.Game, 2, TouchLocationState.Released, new Vector2(580, 415));
         });
 
         [Fact]
@@ -116,6 +130,8 @@ namespace Fighter.Tests
             Assert.Equal(GameState.Select, State);
 
             Fresh(PersistedState.MAX_LEVEL);
+            // A knockout left from an earlier try of the stage does not count against this one.
+            Level.GetLevel(19).AddPlayerKnockout();
             PlayLevel(19);
             LastKnockOut(Enemy);
             Until(() => State == GameState.Play);

@@ -59,6 +59,10 @@ namespace Fighter.Tests
             Win(3);
             Assert.Equal(4, PersistedState.GetLastUnlocked());
             Assert.Equal(4, Level.GetNextLevel());
+            // With every level open, only the last one completes the game.
+            Fresh(PersistedState.MAX_LEVEL);
+            Win(5);
+            Assert.Equal(GameState.LevelComplete, State);
         });
 
         [Fact]
@@ -93,17 +97,24 @@ namespace Fighter.Tests
             Assert.Equal(4, Stars(1));
         });
 
-        /// <summary>The player's punch against a guard the enemy holds every frame; the enemy's lowest health.</summary>
-        private float PunchAgainst(CharacterCommand guard, bool turnedAway = false)
+        /// <summary>
+        /// The player's strike (a seat punch from a crouch) against a guard the enemy holds every frame, in
+        /// updates of the given milliseconds; the enemy's lowest health.
+        /// </summary>
+        private float PunchAgainst(CharacterCommand guard, bool turnedAway = false, CharacterType attacker = CharacterType.Karate,
+            CharacterCommand strike = CharacterCommand.Punch, int ms = 16)
         {
+            fx.Game.SetPlayer1(BasicCharacter.CreateByType(attacker));
             Match(1);
             Enemy.Position = new Vector2(Player.Position.X + 65, Enemy.Position.Y);
             Enemy.TurnedLeft = !turnedAway;
-            var gt = new GameTime(TimeSpan.Zero, TimeSpan.FromMilliseconds(16));
+            var gt = new GameTime(TimeSpan.Zero, TimeSpan.FromMilliseconds(ms));
             float least = Enemy.OutLevel;
-            for (int i = 0; i < 80; i++)
+            int start = strike == CharacterCommand.SeatPunch ? 60 : 10;
+            for (int i = 0; i < 240; i++)
             {
-                if (i == 10) Player.SetCommand(CharacterCommand.Punch);
+                if (i < start && strike == CharacterCommand.SeatPunch) Player.SetCommand(CharacterCommand.Seat);
+                if (i == start) Player.SetCommand(strike);
                 Enemy.SetCommand(guard);
                 Player.Update(gt);
                 Enemy.Update(gt);
@@ -122,6 +133,14 @@ namespace Fighter.Tests
             Assert.Equal(BasicFighter.MaxOutLevel, PunchAgainst(CharacterCommand.HeadBlock));
             Assert.Equal(hit, PunchAgainst(CharacterCommand.TorsoBlock), 1);
             Assert.Equal(hit, PunchAgainst(CharacterCommand.HeadBlock, turnedAway: true), 1);
+            // A low strike is stopped by the low guard; a low kick strikes the legs, which head and torso guards leave open.
+            Assert.Equal(BasicFighter.MaxOutLevel, PunchAgainst(CharacterCommand.LowBlock, strike: CharacterCommand.LowPunch));
+            Assert.True(PunchAgainst(CharacterCommand.TorsoBlock, attacker: CharacterType.Legend, strike: CharacterCommand.LowPunch) < BasicFighter.MaxOutLevel);
+            Assert.True(PunchAgainst(CharacterCommand.HeadBlock, attacker: CharacterType.Thai, strike: CharacterCommand.LowPunch) < BasicFighter.MaxOutLevel);
+            // Each of a two-strike move's blows lands once, however many updates its keyframe lasts: two
+            // blows and the two-hit combo bonus.
+            float least = PunchAgainst(CharacterCommand.None, attacker: CharacterType.Samurai, strike: CharacterCommand.SeatPunch, ms: 8);
+            Assert.InRange(BasicFighter.MaxOutLevel - least, 2.5f * Player.SeatPunchDamage - 1, 2.5f * Player.SeatPunchDamage);
         });
 
         [Fact]
@@ -140,11 +159,15 @@ namespace Fighter.Tests
             Enemy.Damage(3, 0);
             Assert.Equal(17, Enemy.OutLevel);
             // A hit 800 ms after the last is no combo.
-            System.Threading.Thread.Sleep(850);
+            System.Threading.Thread.Sleep(900);
             Enemy.Damage(3, 0);
             Assert.Equal(14, Enemy.OutLevel);
-            // The bonus alone can knock out.
+            // Over 1.5 s after the oldest hit kept, the two latest hits still make a combo.
+            System.Threading.Thread.Sleep(610);
             Enemy.Damage(3, 0);
+            Assert.Equal(14 - 3 - 1.5f, Enemy.OutLevel);
+            // The bonus alone can knock out: 9 - 3 leaves 6, the four-hit bonus.
+            Enemy.OutLevel = 9;
             Enemy.Damage(3, 0);
             Assert.Equal(CharacterCommand.Out, Enemy.GetCommand());
             Until(() => State == GameState.KnockOut, 1);

@@ -401,9 +401,10 @@ namespace Fighter.Characters
 
         protected override void SetStateTime()
         {
-            // Forward punches are not listed, so they do not restart the shared punch timer.
+            // Every punch restarts the shared punch timer.
             if (state == CharacterState.Punch ||
                 state==CharacterState.HighPunch ||
+                state==CharacterState.ForwardPunch ||
                 state==CharacterState.LowPunch ||
                 state==CharacterState.SeatPunch)
             {

@@ -43,12 +43,13 @@ namespace Fighter.Characters
 		{
 			if (strikes.Count >= 2)
 			{
-				// Checks the two oldest hits kept, not the latest ones. used stops the same hit
-				// from paying twice; e.g. 3 + 3 within 800 ms gives 1.5.
-				if (strikes[1].time.Subtract(strikes[0].time).TotalMilliseconds < 800 && !strikes[1].used)
+				// Checks the two latest hits. used stops the same hit from paying twice; e.g. 3 + 3
+				// within 800 ms gives 1.5.
+				int n = strikes.Count;
+				if (strikes[n - 1].time.Subtract(strikes[n - 2].time).TotalMilliseconds < 800 && !strikes[n - 1].used)
 				{
-					strikes[1].used = true;
-					return (strikes[1].val + strikes[0].val)/4f;
+					strikes[n - 1].used = true;
+					return (strikes[n - 1].val + strikes[n - 2].val)/4f;
 				}
 			}
 
@@ -59,12 +60,13 @@ namespace Fighter.Characters
 		{
 			if (strikes.Count >= 3)
 			{
-				// Three hits within 1.5 s; e.g. 3 + 3 + 3 gives 3.
-				if (strikes[2].time.Subtract(strikes[0].time).TotalMilliseconds < 1500 && !strikes[2].used)
+				// The latest three hits within 1.5 s; e.g. 3 + 3 + 3 gives 3.
+				int n = strikes.Count;
+				if (strikes[n - 1].time.Subtract(strikes[n - 3].time).TotalMilliseconds < 1500 && !strikes[n - 1].used)
 				{
-					strikes[2].used = true;
-					return (strikes[2].val + strikes[1].val +
-					        strikes[0].val)/3f;
+					strikes[n - 1].used = true;
+					return (strikes[n - 1].val + strikes[n - 2].val +
+					        strikes[n - 3].val)/3f;
 				}
 			}
 

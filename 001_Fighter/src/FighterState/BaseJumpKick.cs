@@ -27,8 +27,10 @@ namespace Fighter.FighterState
 
 		public override void Run ()
 		{
+			wooshPlayed = false;
 			soundPlayed = false;
 			hitApplied = false;
+			hitSuccess = false;
 			owner.TransitionToAnimation (GetAnimation (), 0.001f);
 			// Horizontal gap to the enemy when the kick starts, truncated to whole units.
 			startDistance = (int)Math.Abs (owner.Position.X - owner.Enemy.Position.X);

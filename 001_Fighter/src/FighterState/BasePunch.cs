@@ -99,12 +99,14 @@ namespace Fighter.FighterState
 
 		/// <summary>
 		/// A block only counts while the enemy faces this fighter and its block state matches the
-		/// struck part: head block for the head, torso block for the upper torso.
+		/// struck part: head block for the head, torso block for the upper torso; a low block stops
+		/// the strikes whose primary block it is.
 		/// </summary>
 		protected virtual bool IsBlocked (string hitPart)
 		{
 			return owner.Enemy.IsTurnedToEnemy && (owner.Enemy.CurrentState == CharacterState.HeadBlock && hitPart == BasicFighter.HEAD ||
-				owner.Enemy.CurrentState == CharacterState.TorsoBlock && hitPart == BasicFighter.UP_TORSO);
+				owner.Enemy.CurrentState == CharacterState.TorsoBlock && hitPart == BasicFighter.UP_TORSO ||
+				owner.Enemy.CurrentState == CharacterState.LowBlock && PrimaryBlock == CharacterState.LowBlock);
 		}
 
 		public override void ProcessHit ()

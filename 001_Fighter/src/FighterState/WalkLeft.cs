@@ -53,6 +53,8 @@ namespace Fighter.FighterState
 				return CharacterState.HeadBlock;
 			} else if (command == CharacterCommand.LowBlock) {
 				return CharacterState.LowBlock;
+			} else if (command == CharacterCommand.JumpLeft || command == CharacterCommand.JumpRight) {
+				return CharacterState.Jumping;
 			} else {
 				if (command == CharacterCommand.Seat) {
 					return CharacterState.Seating;

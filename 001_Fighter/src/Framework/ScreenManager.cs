@@ -80,7 +80,8 @@ namespace Fighter.Framework {
         private Matrix scaleMatrix = Matrix.Identity;
         public Matrix Scale {
             get {
-                // Rebuilt lazily, only after ResetViewport has changed the viewport size.
+                // Built lazily on the first read, then again after ResetViewport has changed the
+                // viewport size.
                 if (updateMatrix) {
                     CreateScaleMatrix();
                     updateMatrix = false;
@@ -153,7 +154,7 @@ namespace Fighter.Framework {
             }
         }
 
-        private bool updateMatrix = false;
+        private bool updateMatrix = true;
         /// <summary>
         /// Kept as float so the ratios in CreateScaleMatrix and ScaleVector avoid integer division.
         /// </summary>

@@ -42,9 +42,9 @@ namespace Fighter.Framework
 
       if (s == GameState.LevelComplete)
       {
-        // Finishing with MAX_LEVEL unlocked turns into GameComplete, which skips the unlock and
+        // Finishing level MAX_LEVEL turns into GameComplete, which skips the unlock and
         // next-level selection below.
-        if (PersistedState.GetLastUnlocked() == PersistedState.MAX_LEVEL)
+        if (Level.GetNextLevel() == PersistedState.MAX_LEVEL)
         {
           s = GameState.GameComplete;
         }

@@ -82,6 +82,7 @@ namespace Fighter.Indicators
             }
             else if (DateTime.Now.Subtract(changeTime).TotalSeconds > 2)
             { 
+                changeTime = DateTime.Now;
                 if (right)
                 {
                     speed = -1;

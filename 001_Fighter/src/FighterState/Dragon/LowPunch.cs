@@ -84,6 +84,10 @@ namespace Fighter.FighterState.Dragon
 			else
 				attackPart = "sword2";
 
+			// A strike that has landed is not tested again while its keyframe lasts.
+			if (owner.CurrentKeyframe == firstFrame && leftApplied || owner.CurrentKeyframe == secondFrame && rightApplied)
+				return false;
+
 			if (Collision.Intersects(owner, attackPart, owner.Enemy, "head"))
 			{
 				hitPart = "head";

@@ -85,6 +85,10 @@ namespace Fighter.FighterState.KickBoxer
 			hitPart = string.Empty;
 			attackPart = "right_fist";
 
+			// A strike that has landed is not tested again while its keyframe lasts.
+			if (owner.CurrentKeyframe == 26 && firstApplied || owner.CurrentKeyframe == 37 && secondApplied)
+				return false;
+
 			if (Collision.Intersects(owner, attackPart, owner.Enemy, "up_torso"))
 			{
 				hitPart = "up_torso";

@@ -163,13 +163,13 @@ namespace Fighter.FighterState.Legend
             {
                 if (Collision.Intersects(this.owner, attackPart, this.owner.Enemy, "right_low_leg"))
                 {
-                    hitPart = "head";
+                    hitPart = "right_low_leg";
                     return true;
                 }
 
                 if (Collision.Intersects(this.owner, attackPart, this.owner.Enemy, "left_low_leg"))
                 {
-                    hitPart = "up_torso";
+                    hitPart = "left_low_leg";
                     return true;
                 }
             }

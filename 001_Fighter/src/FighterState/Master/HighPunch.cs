@@ -73,6 +73,12 @@ namespace Fighter.FighterState.Master
                 attackPart = "right_foot";
             }
 
+            // A kick that has landed is not tested again while its keyframe lasts.
+            if (this.owner.CurrentKeyframe == 25 && this.firstApplied || this.owner.CurrentKeyframe == 37 && this.secondApplied || this.owner.CurrentKeyframe == 44 && this.thirdApplied)
+            {
+                return false;
+            }
+
             // Only the head is tested, for every kick.
             if (Collision.Intersects(this.owner, attackPart, this.owner.Enemy, "head"))
             {

@@ -191,8 +191,7 @@ namespace Fighter.FighterState.MixFight
         protected override bool IsTargetHit(out string hitPart, out string attackPart)
         {
             hitPart = string.Empty;
-            // The first blow uses the left upper leg. The second checks the right fist, while this
-            // value stays as set here.
+            // The first blow uses the left upper leg, the second the right fist.
             attackPart = "left_up_leg";
 
             // The flag check stops a blow already landed on this keyframe from scoring again on
@@ -211,6 +210,7 @@ namespace Fighter.FighterState.MixFight
                 // The second blow reaches only the upper torso, like the first.
                 if (Collision.Intersects(this.owner, "right_fist", this.owner.Enemy, "up_torso"))
                 {
+                    attackPart = "right_fist";
                     hitPart = "up_torso";
                     return true;
                 }

@@ -149,7 +149,7 @@ namespace Fighter.FighterState.MixFight
         protected override bool IsTargetHit(out string hitPart, out string attackPart)
         {
             hitPart = string.Empty;
-            // Both blows are tested with the left fist part.
+            // The first blow is tested with the left fist, the second with the right.
             attackPart = "left_fist";
 
             // Without the applied flag, one blow could score repeatedly while the keyframe holds.
@@ -172,13 +172,14 @@ namespace Fighter.FighterState.MixFight
             // The second blow follows the same head-then-torso order.
             if (this.owner.CurrentKeyframe == 46 && !this.rightApplied)
             {
-                if (Collision.Intersects(this.owner, "left_fist", this.owner.Enemy, "head"))
+                attackPart = "right_fist";
+                if (Collision.Intersects(this.owner, "right_fist", this.owner.Enemy, "head"))
                 {
                     hitPart = "head";
                     return true;
                 }
 
-                if (Collision.Intersects(this.owner, "left_fist", this.owner.Enemy, "up_torso"))
+                if (Collision.Intersects(this.owner, "right_fist", this.owner.Enemy, "up_torso"))
                 {
                     hitPart = "up_torso";
                     return true;

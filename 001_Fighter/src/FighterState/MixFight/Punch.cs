@@ -147,8 +147,7 @@ namespace Fighter.FighterState.MixFight
         protected override bool IsTargetHit(out string hitPart, out string attackPart)
         {
             hitPart = string.Empty;
-            // Reported part is the left fist even on the right-fist blow, since this value is
-            // never changed below.
+            // Reported part is the fist that lands.
             attackPart = "left_fist";
 
             // The applied flag blocks a second score from the same fist.
@@ -168,6 +167,7 @@ namespace Fighter.FighterState.MixFight
                 // Right stronger fist.
                 if (Collision.Intersects(this.owner, "right_fist", this.owner.Enemy, "head"))
                 {
+                    attackPart = "right_fist";
                     hitPart = "head";
                     return true;
                 }

@@ -52,7 +52,7 @@ namespace Fighter.FighterState.Monk
 				rightApplied2 = true;
 		}
 
-		protected override bool IsSoundPlayed() => rightApplied2 && rightApplied;
+		protected override bool IsSoundPlayed() => firstSound && secondSound;
 
 		protected override void SetSoundPlayed()
 		{
@@ -67,6 +67,10 @@ namespace Fighter.FighterState.Monk
 		{
 			hitPart = string.Empty;
 			attackPart = "right_fist";
+
+			// A strike that has landed is not tested again while its keyframe lasts.
+			if(owner.CurrentKeyframe == 19 && rightApplied || owner.CurrentKeyframe == 28 && rightApplied2)
+				return false;
 
 			// A hit is possible only on the two strike keyframes, even if called on another frame.
 			if(owner.CurrentKeyframe == 19 || owner.CurrentKeyframe == 28)

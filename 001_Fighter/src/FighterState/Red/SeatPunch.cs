@@ -44,6 +44,10 @@ namespace Fighter.FighterState.Red
 			hitPart = string.Empty;
 			attackPart = "right_foot";
 			
+			// A strike that has landed is not tested again while its keyframe lasts.
+			if(owner.CurrentKeyframe == 24 && firstApplied || owner.CurrentKeyframe == 47 && secondApplied)
+				return false;
+
 			if(Framework.Collision.Intersects(owner, "right_foot", owner.Enemy, "up_torso"))
 			{
 				hitPart = "up_torso";

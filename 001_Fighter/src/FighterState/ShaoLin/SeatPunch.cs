@@ -107,7 +107,7 @@ namespace Fighter.FighterState.ShaoLin
             {
                 if (Collision.Intersects(owner, "left_fist", owner.Enemy, "up_torso"))
                 {
-                    hitPart = "head";
+                    hitPart = "up_torso";
                     return true;
                 }
             }
@@ -119,7 +119,7 @@ namespace Fighter.FighterState.ShaoLin
                 attackPart = "right_fist";
                 if (Collision.Intersects(owner, "right_fist", owner.Enemy, "up_torso"))
                 {
-                    hitPart = "head";
+                    hitPart = "up_torso";
                     return true;
                 }
 

@@ -39,12 +39,12 @@ namespace Fighter.FighterState.Thai
            // branch.
            if (Collision.Intersects(owner, "right_low_leg", owner.Enemy, "right_low_leg"))
            {
-               hitPart = "head";
+               hitPart = "right_low_leg";
                return true;
            }
            if (Collision.Intersects(owner, "right_low_leg", owner.Enemy, "left_low_leg"))
            {
-               hitPart = "up_torso";
+               hitPart = "left_low_leg";
                return true;
            }
            return false;

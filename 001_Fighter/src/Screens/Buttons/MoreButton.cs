@@ -29,8 +29,8 @@ namespace Fighter.Screens.Buttons
 
         void PromptMore()
         {
-            // isShowing is never reset here, so after one successful launch further touches do
-            // nothing.
+            // isShowing is reset only when the store page cannot be opened, so after one successful
+            // launch further touches do nothing.
             if (StateController.GetState() == GameState.Menu && !isShowing)
             {
                 try
@@ -44,7 +44,8 @@ namespace Fighter.Screens.Buttons
                 catch(Exception ex)
                 {
                     // If the store activity cannot be started, the state goes back to Menu so the
-                    // menu stays usable.
+                    // menu and this button stay usable.
+                    isShowing = false;
                     StateController.SetState(GameState.Menu);
                 }
             }

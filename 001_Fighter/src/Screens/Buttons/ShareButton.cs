@@ -66,6 +66,7 @@ namespace Fighter.Screens.Buttons
             }
             catch (Exception ex)
             {
+                base.enabled = true;
             }
         }
 

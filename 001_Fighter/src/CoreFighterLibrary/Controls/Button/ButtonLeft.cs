@@ -19,9 +19,7 @@ namespace CoreFighterLibrary.Controls.Button
 		override public void LoadTexture ()
 		{
 			texture = MainGame.GetInstance ().GetContent ().Load<Texture2D> ("Controls/left");
-			// The pressed image is loaded from "Controls/right_p", so left and right show the same
-			// image when pressed.
-			texturePressed = MainGame.GetInstance ().GetContent ().Load<Texture2D> ("Controls/right_p");
+			texturePressed = MainGame.GetInstance ().GetContent ().Load<Texture2D> ("Controls/left_p");
 		}
 
 		/// <summary>
