@@ -98,8 +98,8 @@ namespace Fighter.Tests
         });
 
         /// <summary>
-        /// The player's strike (a seat punch from a crouch) against a guard the enemy holds every frame, in
-        /// updates of the given milliseconds; the enemy's lowest health.
+        /// The player, as the given fighter, strikes (crouching first for a seat punch) against a guard the
+        /// enemy holds every frame, in updates of the given milliseconds; the enemy's lowest health.
         /// </summary>
         private float PunchAgainst(CharacterCommand guard, bool turnedAway = false, CharacterType attacker = CharacterType.Karate,
             CharacterCommand strike = CharacterCommand.Punch, int ms = 16)
@@ -113,7 +113,7 @@ namespace Fighter.Tests
             int start = strike == CharacterCommand.SeatPunch ? 60 : 10;
             for (int i = 0; i < 240; i++)
             {
-                if (i < start && strike == CharacterCommand.SeatPunch) Player.SetCommand(CharacterCommand.Seat);
+                if (strike == CharacterCommand.SeatPunch && i < start) Player.SetCommand(CharacterCommand.Seat);
                 if (i == start) Player.SetCommand(strike);
                 Enemy.SetCommand(guard);
                 Player.Update(gt);

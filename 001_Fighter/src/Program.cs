@@ -53,11 +53,19 @@ namespace Fighter
             // (type 0x401, button 1 at byte 16) is latched as well. Mouse.GetState keeps the point
             // of the press while the button is held, so motion and button events (0x400-0x402,
             // x and y at bytes 20 and 24) give the pointer: a held finger can slide to a button.
-            static readonly EventWatch watch = (data, e) => { int t = Marshal.ReadInt32(e); clicked |= t == 0x401 && Marshal.ReadByte(e, 16) == 1;
-                if (t >= 0x400 && t <= 0x402) at = new Vector2(Marshal.ReadInt32(e, 20), Marshal.ReadInt32(e, 24)); return 0; };
+            static readonly EventWatch watch = Watch;
             static bool clicked;
             static Vector2? at;
             private bool held;
+
+            static int Watch(IntPtr data, IntPtr e)
+            {
+                int type = Marshal.ReadInt32(e);
+                clicked |= type == 0x401 && Marshal.ReadByte(e, 16) == 1;
+                if (type >= 0x400 && type <= 0x402)
+                    at = new Vector2(Marshal.ReadInt32(e, 20), Marshal.ReadInt32(e, 24));
+                return 0;
+            }
 
             public MouseTouch(Game game) : base(game)
             {
