@@ -149,14 +149,14 @@ namespace Fighter.FighterState
 			get { return hitApplied; }
 		}
 
-		protected void ApplyBlockHit (string hitPart)
+		protected void ApplyBlockHit (string attackPart)
 		{
 			if (!hitApplied) {
 				// A blocked hit clears the enemy's Counter and consumes the strike without any
 				// damage.
 				owner.Enemy.Counter.Clear ();
 				hitApplied = true;
-				PlayPunchBlockeSound(hitPart);
+				PlayPunchBlockeSound(attackPart);
 			}
 		}
 
@@ -208,11 +208,11 @@ namespace Fighter.FighterState
 		}
 
 
-		protected void PlayPunchBlockeSound (string hitPart)
+		protected void PlayPunchBlockeSound (string attackPart)
 		{
 			if (!soundPlayed) {
 				soundPlayed = true;
-				if (IsWeapon(hitPart) && HasWeapon(owner.Enemy)) {
+				if (IsWeapon(attackPart) && HasWeapon(owner.Enemy)) {
 					Sound.PlaySwordBlockSound();
 				} else {
 					Sound.PlayBlockedPunch ();
@@ -220,9 +220,9 @@ namespace Fighter.FighterState
 			}
 		}
 
-		static bool IsWeapon(string hitPart)
+		static bool IsWeapon(string attackPart)
 		{
-			return hitPart == BasicFighter.SWORD || hitPart == BasicFighter.SWORD2; 
+			return attackPart == BasicFighter.SWORD || attackPart == BasicFighter.SWORD2; 
 		}
 
 		static bool HasWeapon(BasicFighter b)
