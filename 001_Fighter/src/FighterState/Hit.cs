@@ -76,9 +76,9 @@ namespace Fighter.FighterState
 
 
 
-		public override CharacterState TransitTo (CharacterCommand newState)
+		public override CharacterState TransitTo (CharacterCommand command)
 		{
-			if (newState == CharacterCommand.Out) {
+			if (command == CharacterCommand.Out) {
 				return CharacterState.Out;
 			}
 			if (owner.XSpeed == 0 && owner.IsOnGround ()) {

@@ -44,7 +44,7 @@ namespace Fighter.FighterState
 			owner.SetOutEnergy ();
 		}
 
-		public override CharacterState TransitTo (CharacterCommand newState)
+		public override CharacterState TransitTo (CharacterCommand command)
 		{
 			// The fighter stays down until the game is back in play or a round start.
 			if (StateController.GetState () == GameState.Play

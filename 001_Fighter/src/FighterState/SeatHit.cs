@@ -20,9 +20,9 @@ namespace Fighter.FighterState
 			return BasicFighter.SEAT_HIT;
 		}
 
-		public override CharacterState TransitTo (CharacterCommand newState)
+		public override CharacterState TransitTo (CharacterCommand command)
 		{
-			if (newState == CharacterCommand.Out) {
+			if (command == CharacterCommand.Out) {
 				return CharacterState.Out;
 			}
 			// Recovery needs the fighter still, on the ground and past LastDelay milliseconds

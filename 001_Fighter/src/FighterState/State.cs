@@ -82,7 +82,7 @@ namespace Fighter.FighterState
 			}
 		}
 
-		public virtual CharacterState TransitTo (CharacterCommand newState)
+		public virtual CharacterState TransitTo (CharacterCommand command)
 		{
 			return CharacterState.Standing;
 		}

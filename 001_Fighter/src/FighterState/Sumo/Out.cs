@@ -59,7 +59,7 @@ namespace Fighter.FighterState.Sumo
 		 /// The fighter gets up to Standing only during play or one of the three round starts. In
 		 /// any other game state it returns None and stays down.
 		 /// </summary>
-		 public override CharacterState TransitTo(CharacterCommand newState)
+		 public override CharacterState TransitTo(CharacterCommand command)
         {
             if ((StateController.GetState() == GameState.Play) || (StateController.GetState() == GameState.RoundStart1)||(StateController.GetState() == GameState.RoundStart2)||(StateController.GetState() == GameState.RoundStart3))
                 return CharacterState.Standing;
