@@ -19,7 +19,7 @@ namespace Fighter.Characters
         protected DateTime lastWalk;
         private EnergyIndicator enrgyIndicator;
         private OutIndicator outIndicator;
-        private DateTime nextJumpLickTime;
+        private DateTime nextJumpKickTime;
 
         public BasicCharacter()
         {
@@ -423,14 +423,14 @@ namespace Fighter.Characters
         {
             get
             {
-                return DateTime.Now > nextJumpLickTime;
+                return DateTime.Now > nextJumpKickTime;
             }
         }
 
         public void SetTimeToJumpKick()
         {
             // The next jump kick is allowed 0 to 9 whole seconds from now.
-            nextJumpLickTime=DateTime.Now.AddSeconds(rand.Next(10));
+            nextJumpKickTime=DateTime.Now.AddSeconds(rand.Next(10));
         }
 
         protected override void ResetTime()
