@@ -379,7 +379,7 @@ namespace Fighter.Characters
 
         public bool IsCommandApplicable(CharacterCommand c)
         {
-            float dist=(float)Math.Abs(Position.X - enemy.Position.X);
+            float dist=Math.Abs(Position.X - enemy.Position.X);
             switch (c)
             {
                 case CharacterCommand.Punch:

@@ -345,7 +345,7 @@ namespace Fighter.Characters
 				{
 					try
 					{
-						var vibrator = (Android.OS.Vibrator)((Android.Content.Context)MainGame.GetActivity()).GetSystemService(Android.Content.Context.VibratorService);
+						var vibrator = (Android.OS.Vibrator)MainGame.GetActivity().GetSystemService(Android.Content.Context.VibratorService);
 						vibrator.Vibrate(50);
 					}
 					catch (Exception)
@@ -792,8 +792,7 @@ namespace Fighter.Characters
 		{
 			if (YAcc != 0)
 			{
-				var speed = YSpeed + YAcc*(float)gameTime.ElapsedGameTime.TotalMilliseconds;
-				YSpeed = speed;
+				YSpeed += YAcc*(float)gameTime.ElapsedGameTime.TotalMilliseconds;
 			}
 
 			// Landing snaps the fighter to ground level y = 200 and stops vertical motion.
