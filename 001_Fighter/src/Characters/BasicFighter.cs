@@ -417,8 +417,7 @@ namespace Fighter.Characters
 
 		public virtual int MinHighPunchDistance
 		{
-			// Reuses MaxOutLevel, so the value is 20.
-			get { return MaxOutLevel; }
+			get { return 20; }
 		}
 
 		public virtual int MaxHighPunchDistance
