@@ -356,9 +356,9 @@ namespace Fighter.Framework
             // y = 200 - GetYAdjustment() keeps each fighter's feet on the same line whatever its
             // sprite height; with an adjustment of 30 the fighter is drawn at y 170.
             player.Position = new Vector2(player.Position.X, 200 - player.GetYAdjustment());
-            player.OutLevel = 20;
+            player.OutLevel = BasicFighter.MaxOutLevel;
             this.character.Position = new Vector2(character.Position.X, 200 - character.GetYAdjustment());
-            this.character.OutLevel = 20;
+            this.character.OutLevel = BasicFighter.MaxOutLevel;
 
             player.SetCommand(CharacterCommand.Stand);
             this.character.SetCommand(CharacterCommand.Stand);

@@ -61,7 +61,7 @@ namespace Fighter.Screens
 
 			// 19 buttons numbered 1 to 19: three full rows and a last row of four (levels 16 to
 			// 19). Draw relies on this same count.
-			for (int number = 0; number < 19; number++) 
+			for (int number = 0; number < PersistedState.MAX_LEVEL; number++) 
 			{
 				if (number == 5)
 				{
@@ -137,7 +137,7 @@ namespace Fighter.Screens
 
 			// Buttons are drawn after the intro so they appear on top of it.
 			sp.Begin(SpriteSortMode.Immediate, null, null, null, null, null, MainGame.GetInstance().Manager.Scale);
-			for (int i = 0; i < 19 ; i++)
+			for (int i = 0; i < PersistedState.MAX_LEVEL ; i++)
 			{
 				buttons[i].Draw(sp);
 			}
