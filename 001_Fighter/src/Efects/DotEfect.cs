@@ -57,8 +57,7 @@ namespace Fighter.Efects
 
                 // Upward start speed of 0 to 0.4 per millisecond. Negative y is up on screen.
                 float sy = -0.08f*r.Next(6);
-                Dot d = new Dot(x,y,sx,sy);
-                dots.Add(d);
+                dots.Add(new Dot(x,y,sx,sy));
             }
         }
 

@@ -26,9 +26,7 @@ namespace Fighter.Framework
 
             if (te1 != null)
             {
-                Matrix m1 = f1.GetMatrix();
-
-                Vector2 p1 = Vector2.Transform(bt1.Position, m1);
+                Vector2 p1 = Vector2.Transform(bt1.Position, f1.GetMatrix());
                 float rotation1 = bt1.Rotation;
 
                 // Mirroring reverses the direction of rotation, so the angle is negated under the

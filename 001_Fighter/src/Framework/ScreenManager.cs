@@ -67,12 +67,9 @@ namespace Fighter.Framework {
                 // way as the current one.
                 if (prevPos.State != TouchLocationState.Invalid) {
                     Vector2 prevPosTransformed = Vector2.Transform(prevPos.Position - InputTranslate, InputScale);
-                    var t = new TouchLocation(touch.Id, touch.State, pos, prevPos.State, prevPosTransformed);
-                    gestures.Add(t);
+                    gestures.Add(new TouchLocation(touch.Id, touch.State, pos, prevPos.State, prevPosTransformed));
                 } else {
-                    var t1 = new TouchLocation(touch.Id, touch.State, pos)
-                    ;
-                    gestures.Add(t1);
+                    gestures.Add(new TouchLocation(touch.Id, touch.State, pos));
                 }
             }
         }
@@ -117,7 +114,7 @@ namespace Fighter.Framework {
         }
 
         protected float GetVirtualAspectRatio() {
-            return (float)this.virtualWidth / (float)this.virtualHeight;
+            return this.virtualWidth / this.virtualHeight;
         }
 
         protected void ResetViewport() {

@@ -82,10 +82,7 @@ namespace Fighter.Screens
 				}
 
 				PosX = PosX + 90;
-				Vector2 position = new Vector2(PosX, PosY);
-
-				LevelButton level = new LevelButton(number+1, levelBtnTexture, levelBtnClosedTexture, position);
-				buttons.Add(level);
+				buttons.Add(new LevelButton(number+1, levelBtnTexture, levelBtnClosedTexture, new Vector2(PosX, PosY)));
 			}
 		}
 

@@ -82,8 +82,7 @@ namespace Fighter.Screens
             {
                 // ContentManager caches loaded assets, so loading on every frame returns the asset
                 // already in memory.
-                Texture2D texture = content.Load<Texture2D>("Background/" + key.Trim());
-                sp.Draw(texture, level_layers[key], Color.White);
+                sp.Draw(content.Load<Texture2D>("Background/" + key.Trim()), level_layers[key], Color.White);
             }
 
             sp.Draw(content.Load<Texture2D>("Background/bottom"), bottomPos, Color.White);

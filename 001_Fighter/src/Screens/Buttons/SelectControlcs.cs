@@ -147,8 +147,6 @@ namespace Fighter.Screens.Buttons
 
         public void UpdateInput(TouchLocation touchLocation)
         {
-            var gt = MainGame.GetInstance().Manager.Gestures;
-
             if (touchLocation.State == TouchLocationState.Pressed)
             {
                 touchId = touchLocation.Id;
