@@ -126,7 +126,7 @@ namespace Fighter.Framework
                 // Reads the current animation's first keyframe only; the outer loop repeats the
                 // same scan once per bone and finds the same result each time.
                 Animation anim = this.Animations[this.CurrentAnimation];
-                for (int keyFrameIndex = 0; keyFrameIndex < anim.Keyframes[0].UpdateOrderBones.Count; keyFrameIndex++)
+                for (int boneIndex = 0; boneIndex < anim.Keyframes[0].UpdateOrderBones.Count; boneIndex++)
                 {
                     foreach (Bone bone in anim.Keyframes[0].UpdateOrderBones)
                     {
@@ -160,7 +160,7 @@ namespace Fighter.Framework
         {
             // Returns the first bone with a matching name, searching the first keyframe only.
             Animation anim = this.Animations[this.CurrentAnimation];
-            for (int keyFrameIndex = 0; keyFrameIndex < anim.Keyframes[0].UpdateOrderBones.Count; keyFrameIndex++)
+            for (int boneIndex = 0; boneIndex < anim.Keyframes[0].UpdateOrderBones.Count; boneIndex++)
             {
                 foreach (Bone bone in anim.Keyframes[0].UpdateOrderBones)
                 {
@@ -178,11 +178,11 @@ namespace Fighter.Framework
         {
             // The loop bound comes from keyframe 0 but names are read from the current keyframe,
             // so both are assumed to list bones in the same order and count.
-            for (int keyFrameIndex = 0; keyFrameIndex < this.Animations[this.CurrentAnimation].Keyframes[0].Bones.Count; keyFrameIndex++)
+            for (int boneIndex = 0; boneIndex < this.Animations[this.CurrentAnimation].Keyframes[0].Bones.Count; boneIndex++)
             {
-                if (this.Animations[this.CurrentAnimation].Keyframes[this.currentKeyframeIndex].Bones[keyFrameIndex].Name == name)
+                if (this.Animations[this.CurrentAnimation].Keyframes[this.currentKeyframeIndex].Bones[boneIndex].Name == name)
                 {
-                    return this.BoneTransformations[keyFrameIndex];
+                    return this.BoneTransformations[boneIndex];
                 }
             }
 
