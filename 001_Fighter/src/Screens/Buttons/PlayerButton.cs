@@ -16,7 +16,7 @@ namespace Fighter.Screens.Buttons
     class PlayerButton : BaseButton
     {
         public static List<PlayerButton> all = new List<PlayerButton>();
-        public static Color halfTransparent = new Color(150, 150, 150, 255);
+        public static Color dimmed = new Color(150, 150, 150, 255);
         private bool selected = false;
         private BasicCharacter character;
         private float offset;
@@ -135,7 +135,7 @@ namespace Fighter.Screens.Buttons
             // colour; locked ones show the shared locked texture.
             if (((!this.selected) && (enabled)))
             {
-                color = halfTransparent;
+                color = dimmed;
                 spriteBatch.Draw(texture,
                     this.drawBkgPos,
                     null,
@@ -155,7 +155,7 @@ namespace Fighter.Screens.Buttons
                 spriteBatch.Draw(lockedTxt,
                     this.drawBkgPos,
                     null,
-                    halfTransparent, 0, Vector2.Zero, 1.0F,
+                    dimmed, 0, Vector2.Zero, 1.0F,
                     SpriteEffects.None, 0);
             }
 
