@@ -14,37 +14,37 @@ namespace Com.Dratelin.Android {
 		/// APPLICATION_ID
 		/// </java-name>
 		[global::Android.Runtime.Register ("APPLICATION_ID")]
-		public const string ApplicationId = (string) "com.dratelin.android";
+		public const string ApplicationId = "com.dratelin.android";
 
 		/// <java-name>
 		/// BUILD_TYPE
 		/// </java-name>
 		[global::Android.Runtime.Register ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 
 		/// <java-name>
 		/// DEBUG
 		/// </java-name>
 		[global::Android.Runtime.Register ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 
 		/// <java-name>
 		/// FLAVOR
 		/// </java-name>
 		[global::Android.Runtime.Register ("FLAVOR")]
-		public const string Flavor = (string) "";
+		public const string Flavor = "";
 
 		/// <java-name>
 		/// VERSION_CODE
 		/// </java-name>
 		[global::Android.Runtime.Register ("VERSION_CODE")]
-		public const int VersionCode = (int) 15;
+		public const int VersionCode = 15;
 
 		/// <java-name>
 		/// VERSION_NAME
 		/// </java-name>
 		[global::Android.Runtime.Register ("VERSION_NAME")]
-		public const string VersionName = (string) "3.1";
+		public const string VersionName = "3.1";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.dratelin.android']/class[@name='BuildConfig']"
 		internal static new IntPtr java_class_handle;

@@ -25,7 +25,7 @@ namespace Com.Dratelin.Android.Util {
 					ALLOWED_AGE_RANGE_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "ALLOWED_AGE_RANGE", "[Ljava/lang/String;");
 				// The local reference to the Java array goes to FromJniHandle with
 				// TransferLocalRef, so it is not deleted here.
-				return (global::System.Collections.Generic.IList<string>) global::Android.Runtime.JavaArray<string>.FromJniHandle (JNIEnv.GetStaticObjectField (class_ref, ALLOWED_AGE_RANGE_jfieldId), JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaArray<string>.FromJniHandle (JNIEnv.GetStaticObjectField (class_ref, ALLOWED_AGE_RANGE_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 		static IntPtr ALLOWED_AGE_RANGE_jfieldId;
@@ -40,7 +40,7 @@ namespace Com.Dratelin.Android.Util {
 				// every get.
 				if (ALLOWED_FRAMEWORKS_jfieldId == IntPtr.Zero)
 					ALLOWED_FRAMEWORKS_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "ALLOWED_FRAMEWORKS", "[Ljava/lang/String;");
-				return (global::System.Collections.Generic.IList<string>) global::Android.Runtime.JavaArray<string>.FromJniHandle (JNIEnv.GetStaticObjectField (class_ref, ALLOWED_FRAMEWORKS_jfieldId), JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaArray<string>.FromJniHandle (JNIEnv.GetStaticObjectField (class_ref, ALLOWED_FRAMEWORKS_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 		static IntPtr ALLOWED_FRAMEWORKS_jfieldId;
@@ -55,7 +55,7 @@ namespace Com.Dratelin.Android.Util {
 				// every get.
 				if (ALLOWED_GENDER_jfieldId == IntPtr.Zero)
 					ALLOWED_GENDER_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "ALLOWED_GENDER", "[Ljava/lang/String;");
-				return (global::System.Collections.Generic.IList<string>) global::Android.Runtime.JavaArray<string>.FromJniHandle (JNIEnv.GetStaticObjectField (class_ref, ALLOWED_GENDER_jfieldId), JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaArray<string>.FromJniHandle (JNIEnv.GetStaticObjectField (class_ref, ALLOWED_GENDER_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 		static IntPtr ALLOWED_GENDER_jfieldId;
@@ -82,7 +82,7 @@ namespace Com.Dratelin.Android.Util {
 		/// CHECK_TIMEOUT
 		/// </java-name>
 		[global::Android.Runtime.Register ("CHECK_TIMEOUT")]
-		public const int CheckTimeout = (int) 86400;
+		public const int CheckTimeout = 86400;
 
 		/// <java-name>
 		/// CLOSEKEYWORD
@@ -94,31 +94,31 @@ namespace Com.Dratelin.Android.Util {
 		/// CONN_STATUS_ERROR1
 		/// </java-name>
 		[global::Android.Runtime.Register ("CONN_STATUS_ERROR1")]
-		public const int ConnStatusError1 = (int) 1;
+		public const int ConnStatusError1 = 1;
 
 		/// <java-name>
 		/// CONN_STATUS_ERROR2
 		/// </java-name>
 		[global::Android.Runtime.Register ("CONN_STATUS_ERROR2")]
-		public const int ConnStatusError2 = (int) 2;
+		public const int ConnStatusError2 = 2;
 
 		/// <java-name>
 		/// CONN_STATUS_ERROR3
 		/// </java-name>
 		[global::Android.Runtime.Register ("CONN_STATUS_ERROR3")]
-		public const int ConnStatusError3 = (int) 3;
+		public const int ConnStatusError3 = 3;
 
 		/// <java-name>
 		/// CONN_STATUS_ERROR4
 		/// </java-name>
 		[global::Android.Runtime.Register ("CONN_STATUS_ERROR4")]
-		public const int ConnStatusError4 = (int) 4;
+		public const int ConnStatusError4 = 4;
 
 		/// <java-name>
 		/// CONN_STATUS_SUCCESS
 		/// </java-name>
 		[global::Android.Runtime.Register ("CONN_STATUS_SUCCESS")]
-		public const int ConnStatusSuccess = (int) 0;
+		public const int ConnStatusSuccess = 0;
 
 		/// <java-name>
 		/// CRASHDATASEPERATOR
@@ -154,7 +154,7 @@ namespace Com.Dratelin.Android.Util {
 		/// DEFAULT_TIMER
 		/// </java-name>
 		[global::Android.Runtime.Register ("DEFAULT_TIMER")]
-		public const int DefaultTimer = (int) 60;
+		public const int DefaultTimer = 60;
 
 		/// <java-name>
 		/// DOMAINS
@@ -166,7 +166,7 @@ namespace Com.Dratelin.Android.Util {
 				// every get.
 				if (DOMAINS_jfieldId == IntPtr.Zero)
 					DOMAINS_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "DOMAINS", "[Ljava/lang/String;");
-				return (global::System.Collections.Generic.IList<string>) global::Android.Runtime.JavaArray<string>.FromJniHandle (JNIEnv.GetStaticObjectField (class_ref, DOMAINS_jfieldId), JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaArray<string>.FromJniHandle (JNIEnv.GetStaticObjectField (class_ref, DOMAINS_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 		}
 		static IntPtr DOMAINS_jfieldId;
@@ -187,7 +187,7 @@ namespace Com.Dratelin.Android.Util {
 		/// FILE_IGNORE_TIME
 		/// </java-name>
 		[global::Android.Runtime.Register ("FILE_IGNORE_TIME")]
-		public const int FileIgnoreTime = (int) 1814400;
+		public const int FileIgnoreTime = 1814400;
 
 		/// <java-name>
 		/// INSTALL_PREFIX
@@ -205,19 +205,19 @@ namespace Com.Dratelin.Android.Util {
 		/// JELLY_BEAN_4_2
 		/// </java-name>
 		[global::Android.Runtime.Register ("JELLY_BEAN_4_2")]
-		public const int JellyBean42 = (int) 17;
+		public const int JellyBean42 = 17;
 
 		/// <java-name>
 		/// MAX_CACHED_VIDEO
 		/// </java-name>
 		[global::Android.Runtime.Register ("MAX_CACHED_VIDEO")]
-		public const int MaxCachedVideo = (int) 10;
+		public const int MaxCachedVideo = 10;
 
 		/// <java-name>
 		/// MAX_TRY
 		/// </java-name>
 		[global::Android.Runtime.Register ("MAX_TRY")]
-		public const int MaxTry = (int) 1;
+		public const int MaxTry = 1;
 
 		/// <java-name>
 		/// MODULE_DOWNLOAD_FAILED
@@ -343,25 +343,25 @@ namespace Com.Dratelin.Android.Util {
 		/// TIMEOUT_CONNECTION
 		/// </java-name>
 		[global::Android.Runtime.Register ("TIMEOUT_CONNECTION")]
-		public const int TimeoutConnection = (int) 5000;
+		public const int TimeoutConnection = 5000;
 
 		/// <java-name>
 		/// TIMEOUT_MODULE_CLICK
 		/// </java-name>
 		[global::Android.Runtime.Register ("TIMEOUT_MODULE_CLICK")]
-		public const int TimeoutModuleClick = (int) 15000;
+		public const int TimeoutModuleClick = 15000;
 
 		/// <java-name>
 		/// TIMEOUT_MODULE_LOAD
 		/// </java-name>
 		[global::Android.Runtime.Register ("TIMEOUT_MODULE_LOAD")]
-		public const int TimeoutModuleLoad = (int) 10000;
+		public const int TimeoutModuleLoad = 10000;
 
 		/// <java-name>
 		/// TIMEOUT_SOCKET
 		/// </java-name>
 		[global::Android.Runtime.Register ("TIMEOUT_SOCKET")]
-		public const int TimeoutSocket = (int) 5000;
+		public const int TimeoutSocket = 5000;
 
 		/// <java-name>
 		/// TOP_LEFT
