@@ -120,8 +120,7 @@ namespace Com.Dratelin.Android {
 				__args [0] = new JValue (native_p0);
 				// TransferLocalRef hands the returned reference to GetString, which releases it,
 				// so it must not be deleted here.
-				string __ret = JNIEnv.GetString (JNIEnv.CallStaticObjectMethod  (class_ref, id_i_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return JNIEnv.GetString (JNIEnv.CallStaticObjectMethod  (class_ref, id_i_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 			}

@@ -17,10 +17,9 @@ namespace Com.Dratelin.Android.Advert
 				// The lookup is lazy because class_ref resolves the Java class on demand.
 				if (H_jfieldId == IntPtr.Zero)
 					H_jfieldId = JNIEnv.GetFieldID (class_ref, "H", "Landroid/media/MediaPlayer;");
-				IntPtr __ret = JNIEnv.GetObjectField (Handle, H_jfieldId);
 				// TransferLocalRef hands the local reference from GetObjectField to the wrapper,
 				// which then owns and releases it.
-				return global::Java.Lang.Object.GetObject<global::Android.Media.MediaPlayer> (__ret, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Media.MediaPlayer> (JNIEnv.GetObjectField (Handle, H_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (H_jfieldId == IntPtr.Zero)

@@ -526,8 +526,7 @@ namespace Com.Dratelin.Android.Module {
 		{
 			global::Com.Dratelin.Android.Module.AppModuleController __this = global::Java.Lang.Object.GetObject<global::Com.Dratelin.Android.Module.AppModuleController> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::Android.App.Activity p0 = global::Java.Lang.Object.GetObject<global::Android.App.Activity> (native_p0, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.DisplayModuleInCurrentActivity (p0);
-			return __ret;
+			return __this.DisplayModuleInCurrentActivity (p0);
 		}
 
 		static IntPtr id_displayModuleInCurrentActivity_Landroid_app_Activity_;
