@@ -12,8 +12,6 @@ namespace Com.Dratelin.Android.Module {
 			// GetIsKeepAspectRatioHandler without changing this string breaks subclass dispatch.
 			[Register ("isKeepAspectRatio", "()Z", "GetIsKeepAspectRatioHandler")]
 			get {
-				const string __id = "isKeepAspectRatio.()Z";
-
 				// A JNI method ID stays valid while its class is loaded, so the first lookup is
 				// cached. A concurrent first call only repeats the lookup and stores the same ID.
 				if (id_isKeepAspectRatio == IntPtr.Zero)
@@ -36,8 +34,6 @@ namespace Com.Dratelin.Android.Module {
 			// jboolean.
 			[Register ("setKeepAspectRatio", "(Z)V", "GetSetKeepAspectRatio_ZHandler")]
 			set {
-				const string __id = "setKeepAspectRatio.(Z)V";
-
 				if (id_setKeepAspectRatio_Z == IntPtr.Zero)
 					id_setKeepAspectRatio_Z = JNIEnv.GetMethodID (class_ref, "setKeepAspectRatio", "(Z)V");
 				try {
@@ -103,8 +99,6 @@ namespace Com.Dratelin.Android.Module {
 		public virtual unsafe string MarketplaceAppId {
 			[Register ("getMarketplaceAppId", "()Ljava/lang/String;", "GetGetMarketplaceAppIdHandler")]
 			get {
-				const string __id = "getMarketplaceAppId.()Ljava/lang/String;";
-
 				if (id_getMarketplaceAppId == IntPtr.Zero)
 					id_getMarketplaceAppId = JNIEnv.GetMethodID (class_ref, "getMarketplaceAppId", "()Ljava/lang/String;");
 				try {
@@ -120,8 +114,6 @@ namespace Com.Dratelin.Android.Module {
 			// connector name must match GetSetMarketplaceAppId_Ljava_lang_String_Handler exactly.
 			[Register ("setMarketplaceAppId", "(Ljava/lang/String;)V", "GetSetMarketplaceAppId_Ljava_lang_String_Handler")]
 			set {
-				const string __id = "setMarketplaceAppId.(Ljava/lang/String;)V";
-
 				if (id_setMarketplaceAppId_Ljava_lang_String_ == IntPtr.Zero)
 					id_setMarketplaceAppId_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setMarketplaceAppId", "(Ljava/lang/String;)V");
 				// The Java string is created before the try, so the finally always has a reference
@@ -183,8 +175,6 @@ namespace Com.Dratelin.Android.Module {
 		public virtual unsafe float MaskAlpha {
 			[Register ("getMaskAlpha", "()F", "GetGetMaskAlphaHandler")]
 			get {
-				const string __id = "getMaskAlpha.()F";
-
 				if (id_getMaskAlpha == IntPtr.Zero)
 					id_getMaskAlpha = JNIEnv.GetMethodID (class_ref, "getMaskAlpha", "()F");
 				try {
@@ -199,8 +189,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 			[Register ("setMaskAlpha", "(F)V", "GetSetMaskAlpha_FHandler")]
 			set {
-				const string __id = "setMaskAlpha.(F)V";
-
 				if (id_setMaskAlpha_F == IntPtr.Zero)
 					id_setMaskAlpha_F = JNIEnv.GetMethodID (class_ref, "setMaskAlpha", "(F)V");
 				try {
@@ -251,8 +239,6 @@ namespace Com.Dratelin.Android.Module {
 			// setter therefore hands Java an ArrayList reference built from the managed list.
 			[Register ("getMediaAcceptInvitationUrls", "()Ljava/util/ArrayList;", "GetGetMediaAcceptInvitationUrlsHandler")]
 			get {
-				const string __id = "getMediaAcceptInvitationUrls.()Ljava/util/ArrayList;";
-
 				if (id_getMediaAcceptInvitationUrls == IntPtr.Zero)
 					id_getMediaAcceptInvitationUrls = JNIEnv.GetMethodID (class_ref, "getMediaAcceptInvitationUrls", "()Ljava/util/ArrayList;");
 				try {
@@ -266,8 +252,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 			[Register ("setMediaAcceptInvitationUrls", "(Ljava/util/ArrayList;)V", "GetSetMediaAcceptInvitationUrls_Ljava_util_ArrayList_Handler")]
 			set {
-				const string __id = "setMediaAcceptInvitationUrls.(Ljava/util/ArrayList;)V";
-
 				if (id_setMediaAcceptInvitationUrls_Ljava_util_ArrayList_ == IntPtr.Zero)
 					id_setMediaAcceptInvitationUrls_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "setMediaAcceptInvitationUrls", "(Ljava/util/ArrayList;)V");
 				// This converts the managed list into a local reference to a Java list, matching
@@ -325,8 +309,6 @@ namespace Com.Dratelin.Android.Module {
 		public virtual unsafe global::System.Collections.Generic.IList<string> MediaEndUrls {
 			[Register ("getMediaEndUrls", "()Ljava/util/ArrayList;", "GetGetMediaEndUrlsHandler")]
 			get {
-				const string __id = "getMediaEndUrls.()Ljava/util/ArrayList;";
-
 				if (id_getMediaEndUrls == IntPtr.Zero)
 					id_getMediaEndUrls = JNIEnv.GetMethodID (class_ref, "getMediaEndUrls", "()Ljava/util/ArrayList;");
 				try {
@@ -340,8 +322,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 			[Register ("setMediaEndUrls", "(Ljava/util/ArrayList;)V", "GetSetMediaEndUrls_Ljava_util_ArrayList_Handler")]
 			set {
-				const string __id = "setMediaEndUrls.(Ljava/util/ArrayList;)V";
-
 				if (id_setMediaEndUrls_Ljava_util_ArrayList_ == IntPtr.Zero)
 					id_setMediaEndUrls_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "setMediaEndUrls", "(Ljava/util/ArrayList;)V");
 				IntPtr native_value = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (value);
@@ -393,8 +373,6 @@ namespace Com.Dratelin.Android.Module {
 		public virtual unsafe global::System.Collections.Generic.IList<string> MediaExitFullscreenUrls {
 			[Register ("getMediaExitFullscreenUrls", "()Ljava/util/ArrayList;", "GetGetMediaExitFullscreenUrlsHandler")]
 			get {
-				const string __id = "getMediaExitFullscreenUrls.()Ljava/util/ArrayList;";
-
 				if (id_getMediaExitFullscreenUrls == IntPtr.Zero)
 					id_getMediaExitFullscreenUrls = JNIEnv.GetMethodID (class_ref, "getMediaExitFullscreenUrls", "()Ljava/util/ArrayList;");
 				try {
@@ -408,8 +386,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 			[Register ("setMediaExitFullscreenUrls", "(Ljava/util/ArrayList;)V", "GetSetMediaExitFullscreenUrls_Ljava_util_ArrayList_Handler")]
 			set {
-				const string __id = "setMediaExitFullscreenUrls.(Ljava/util/ArrayList;)V";
-
 				if (id_setMediaExitFullscreenUrls_Ljava_util_ArrayList_ == IntPtr.Zero)
 					id_setMediaExitFullscreenUrls_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "setMediaExitFullscreenUrls", "(Ljava/util/ArrayList;)V");
 				IntPtr native_value = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (value);
@@ -527,8 +503,6 @@ namespace Com.Dratelin.Android.Module {
 		public virtual unsafe global::System.Collections.Generic.IList<string> MediaFullscreenUrls {
 			[Register ("getMediaFullscreenUrls", "()Ljava/util/ArrayList;", "GetGetMediaFullscreenUrlsHandler")]
 			get {
-				const string __id = "getMediaFullscreenUrls.()Ljava/util/ArrayList;";
-
 				if (id_getMediaFullscreenUrls == IntPtr.Zero)
 					id_getMediaFullscreenUrls = JNIEnv.GetMethodID (class_ref, "getMediaFullscreenUrls", "()Ljava/util/ArrayList;");
 				try {
@@ -542,8 +516,6 @@ namespace Com.Dratelin.Android.Module {
 			}
 			[Register ("setMediaFullscreenUrls", "(Ljava/util/ArrayList;)V", "GetSetMediaFullscreenUrls_Ljava_util_ArrayList_Handler")]
 			set {
-				const string __id = "setMediaFullscreenUrls.(Ljava/util/ArrayList;)V";
-
 				if (id_setMediaFullscreenUrls_Ljava_util_ArrayList_ == IntPtr.Zero)
 					id_setMediaFullscreenUrls_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "setMediaFullscreenUrls", "(Ljava/util/ArrayList;)V");
 				IntPtr native_value = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (value);
